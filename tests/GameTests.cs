@@ -10,9 +10,9 @@ using Xunit;
 /// </summary>
 public class GameTests {
 
-	static void Load (string level) {
+	static void Load (string level, int width = 1280, int height = 720) {
 		Time.timeScale = 1;
-		Example.Register (1280, 720);
+		Example.Register (width, height);
 		Host.Load (level);
 		Host.Frame (0.1f);
 	}
@@ -46,9 +46,7 @@ public class GameTests {
 		Example.Touch (640, 230);
 		Assert.True (Host.ended);
 
-		Example.Register (2560, 1440);
-		Host.Load ("start");
-		Host.Frame (0.1f);
+		Load ("start", 2560, 1440);
 		Assert.Equal ((500, 100), (BannerClient.banners.Last ().adSize.width, BannerClient.banners.Last ().adSize.height));
 	}
 
