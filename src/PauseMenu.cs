@@ -121,5 +121,10 @@ public class PauseMenu : MonoBehaviour
 		
 	}
 	
+	// The banner is native and outlives the level, so it goes with the menu.
+	void OnDestroy ()
+	{
+		bannerView.Destroy ();
+	}
 	
 }

@@ -15,7 +15,7 @@ public class Startbuttons : MonoBehaviour
 		if(Screen.width>=1280){
 			// Width is 250 at 1280 pixels wide and grows with the screen: a 2560-wide screen gives
 			// 500.
-			float delta1 = Screen.width/1280;
+			float delta1 = Screen.width/1280f;
 			float tempwidth = 250*delta1;
 			w = (int)tempwidth;
 		}
@@ -25,7 +25,7 @@ public class Startbuttons : MonoBehaviour
 		
 		// Height follows the same rule against 720, so a 1440-high screen gives 100.
 		if(Screen.height>=720){
-			float delta2 = Screen.height/720;
+			float delta2 = Screen.height/720f;
 			float tempheight = 50*delta2;
 			h = (int)tempheight;
 		}
@@ -51,6 +51,10 @@ public class Startbuttons : MonoBehaviour
         bannerView.Show();
 		
 		AudioListener.volume = 1;
+	}
+	
+	void OnDestroy(){
+		bannerView.Destroy();
 	}
 	
     void Update ()

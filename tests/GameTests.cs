@@ -207,5 +207,6 @@ public class GameTests {
 		Example.Touch (640, 360);
 		Assert.Equal ("start", Host.level);
 		Assert.Equal (1, Time.timeScale);
+		Assert.DoesNotContain (banner, BannerClient.banners);
 	}
 }

@@ -62,6 +62,11 @@ namespace GoogleMobileAds.Api
 		{
 			client.HideBannerView ();
 		}
+
+		public void Destroy ()
+		{
+			client.DestroyBannerView ();
+		}
 	}
 }
 

@@ -86,6 +86,7 @@ namespace UnityEngine {
 		}
 
 		internal void Remove () {
+			foreach (MonoBehaviour m in components.OfType<MonoBehaviour> ()) if (m.started) m.Call ("OnDestroy", null);
 			destroyed = true;
 			foreach (Component c in components) c.destroyed = true;
 		}
