@@ -75,7 +75,7 @@ namespace GoogleMobileAds.Common
 	public class BannerClient : IGoogleMobileAdsBannerClient
 	{
 		/// <summary>
-		/// Every banner made in this run, oldest first.
+		/// Every banner made in this run and not yet destroyed, oldest first.
 		/// </summary>
 		public static List<BannerClient> banners = new List<BannerClient> ();
 
