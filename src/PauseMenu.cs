@@ -30,15 +30,13 @@ public class PauseMenu : MonoBehaviour
 		int y = 0;
 		
 		if(Screen.width >= 1280){
-			float buf_x = Screen.width / 1280f;
-			float r = 250 * buf_x;
-			x = (int) r;
+			float widthRatio = Screen.width / 1280f;
+			x = (int) (250 * widthRatio);
 		}else x = 250;
 		
 		if(Screen.height >= 720){
-			float buf_y = Screen.height / 720f;
-			float t = 50 * buf_y;
-			y = (int) t;		
+			float heightRatio = Screen.height / 720f;
+			y = (int) (50 * heightRatio);
 		}else y = 50;
 		
 		bannerView = new BannerView ("AD_UNIT_ID_PLACEHOLDER", new AdSize(x,y),AdPosition.Top);

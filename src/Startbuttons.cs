@@ -15,9 +15,8 @@ public class Startbuttons : MonoBehaviour
 		if(Screen.width>=1280){
 			// Width is 250 at 1280 pixels wide and grows with the screen: a 2560-wide screen gives
 			// 500.
-			float delta1 = Screen.width/1280f;
-			float tempwidth = 250*delta1;
-			w = (int)tempwidth;
+			float widthRatio = Screen.width/1280f;
+			w = (int)(250*widthRatio);
 		}
 		else {
 			w=250;
@@ -25,9 +24,8 @@ public class Startbuttons : MonoBehaviour
 		
 		// Height follows the same rule against 720, so a 1440-high screen gives 100.
 		if(Screen.height>=720){
-			float delta2 = Screen.height/720f;
-			float tempheight = 50*delta2;
-			h = (int)tempheight;
+			float heightRatio = Screen.height/720f;
+			h = (int)(50*heightRatio);
 		}
 		else{
 			h = 50;
