@@ -51,16 +51,15 @@ public class GuiScale : MonoBehaviour
             }
         }
 		// Text
-        float widthRatio2 = Screen.width / defaultWidth;
-        float heightRatio2 = Screen.height / defaultHeight;
+        float textWidthRatio = Screen.width / defaultWidth;
+        float textHeightRatio = Screen.height / defaultHeight;
 		
 		foreach(GUIText text in FindObjectsOfType(typeof(GUIText)) )
 		{
-			 Vector2 position2 = text.pixelOffset;
-			 int fontsize = text.fontSize;
-			text.pixelOffset = new Vector2(position2.x * widthRatio2, position2.y * heightRatio2);
+			 Vector2 offset = text.pixelOffset;
+			text.pixelOffset = new Vector2(offset.x * textWidthRatio, offset.y * textHeightRatio);
 			// Font size follows the width ratio only and is cut to a whole number.
-			text.fontSize = (int)(fontsize * widthRatio2);
+			text.fontSize = (int)(text.fontSize * textWidthRatio);
 			
         }
     }
